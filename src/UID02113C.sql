@@ -1,0 +1,35 @@
+-- UID02113C: the supplier table VENRTBM, the screen's captions and its query definitions.
+CREATE TABLE VENRTBM (VEN_CODE TEXT PRIMARY KEY, VEN_NAME01 TEXT, ACC_CODE01 TEXT, ACC_CODE02 TEXT, ACC_CODE03 TEXT, ACC_CODE04 TEXT, ACC_CODE05 TEXT, ACC_CODE06 TEXT, ACC_CODE07 TEXT, ACC_CODE08 TEXT, ACC_CODE09 TEXT, ACC_CODE10 TEXT, ACC_CODE11 TEXT, ACC_CODE12 TEXT);
+INSERT INTO ZZCAPTION (UID_CODE, LABEL_ID, CAPTION) VALUES
+  ('UID02113C', 'lbl_ZZLOOKUP_ANY_COLUMN', 'Any column'),
+  ('UID02113C', 'lbl_VEN_CODE', 'Supplier code'),
+  ('UID02113C', 'lbl_VEN_NAME01', 'Supplier name'),
+  ('UID02113C', 'lbl_ACC_CODE01', 'Account code 1'),
+  ('UID02113C', 'lbl_ACC_CODE02', 'Account code 2'),
+  ('UID02113C', 'lbl_ACC_CODE03', 'Account code 3'),
+  ('UID02113C', 'lbl_ACC_CODE04', 'Account code 4'),
+  ('UID02113C', 'lbl_ACC_CODE05', 'Account code 5'),
+  ('UID02113C', 'lbl_ACC_CODE06', 'Account code 6'),
+  ('UID02113C', 'lbl_ACC_CODE07', 'Account code 7'),
+  ('UID02113C', 'lbl_ACC_CODE08', 'Account code 8'),
+  ('UID02113C', 'lbl_ACC_CODE09', 'Account code 9'),
+  ('UID02113C', 'lbl_ACC_CODE10', 'Account code 10'),
+  ('UID02113C', 'lbl_ACC_CODE11', 'Account code 11'),
+  ('UID02113C', 'lbl_ACC_CODE12', 'Account code 12'),
+  ('UID02113C', 'lbl_USECURITY_CODE1', 'Security code 1'),
+  ('UID02113C', 'lbl_USECURITY_CODE2', 'Security code 2'),
+  ('UID02113C', 'lbl_USECURITY_CODE3', 'Security code 3'),
+  ('UID02113C', 'lbl_USECURITY_CODE4', 'Security code 4'),
+  ('UID02113C', 'lbl_USECURITY_CODE5', 'Security code 5'),
+  ('UID02113C', 'lbl_USECURITY_CODE6', 'Security code 6'),
+  ('UID02113C', 'lbl_USECURITY_RIGHT', 'Security right'),
+  ('UID02113C', 'lbl_USTAGE_CODE', 'Stage'),
+  ('UID02113C', 'lbl_UZADD_DATE', 'Added on'),
+  ('UID02113C', 'lbl_UZADD_USER', 'Added by'),
+  ('UID02113C', 'lbl_UZCHG_DATE', 'Changed on'),
+  ('UID02113C', 'lbl_UZCHG_USER', 'Changed by'),
+  ('UID02113C', 'lbl_UXDIR_CODE', 'Folder'),
+  ('UID02113C', 'lbl_XUID_CODE', 'Screen');
+INSERT INTO ZZUSQL (USQL_CODE, SQL_TEXT) VALUES
+  ('QID02113C', 'SELECT VEN_CODE, VEN_NAME01, ACC_CODE01, ACC_CODE02, ACC_CODE03, ACC_CODE04, ACC_CODE05, ACC_CODE06, ACC_CODE07, ACC_CODE08, ACC_CODE09, ACC_CODE10, ACC_CODE11, ACC_CODE12 FROM VENRTBM ORDER BY VEN_CODE'),
+  ('QDD02113C', 'SELECT VEN_CODE, VEN_NAME01 FROM VENRTBM ORDER BY VEN_CODE');
