@@ -82,9 +82,9 @@ namespace Ixlelin.UserPanel
                 _XEventArgs.Data["LOOKUP_COLUMN_NAME"] = "VEN_CODE";
 
                 _UID02113CV.ZZPanels["UID02113C", "lookup"] = _UID02113CV.ZZLookup;
-                // In the VEN_CODE-only branch the "column" slot gets the lookup text, not a column
-                // name, so ACTIVETAB later restores that text as ZZWebOption.
-                _UID02113CV.ZZPanels["UID02113C", "column"] = _UID02113CV.ZZLookup;
+                // The panel keeps this branch's mode, the empty option, so ACTIVETAB restores the
+                // VEN_CODE-only lookup.
+                _UID02113CV.ZZPanels["UID02113C", "column"] = "";
             }
         }
 				#endregion

@@ -67,6 +67,17 @@ namespace UID02113C.Tests
 		}
 
 		[Fact]
+		public void ComingBackToTheTabAfterACodeLookupKeepsTheCodeOnlyMode()
+		{
+			Suppliers();
+			string cPage = Click(Click(Open(), "Lookup", "Txt_Quick_Field", "", "Txt_Quick_Lookup", "V00"), "UID02113C");
+			Assert.Equal("", Value(cPage, "Txt_Quick_Field"));
+			cPage = Click(cPage, "Lookup");
+			Assert.Equal("Acme", Value(cPage, "Txt_VENRTBM_VEN_NAME01"));
+			Assert.DoesNotContain("class=\"exception\"", cPage);
+		}
+
+		[Fact]
 		public void NewKeepsTheCodeClearsTheRestAndOpensTheFields()
 		{
 			Suppliers();
