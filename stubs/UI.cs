@@ -373,9 +373,10 @@ namespace Ixlelin.Framework.UI
 			{
 				w.Write("<div class=\"lookup\"><select name=\"" + Html.Encode(oLookup.XWebOption.Name) + "\"><option value=\"\"></option>");
 				// A mode that is none of the options is kept on the page as it is.
-				if (oLookup.XWebOption.Text != "" && !oLookup.XWebOption.Options.Any(o => o[0] == oLookup.XWebOption.Text))
-					w.Write("<option value=\"" + Html.Encode(oLookup.XWebOption.Text) + "\" selected>" + Html.Encode(oLookup.XWebOption.Text) + "</option>");
-				foreach (string[] cOption in oLookup.XWebOption.Options)
+				List<string[]> lOptions = oLookup.XWebOption.Options;
+				if (oLookup.XWebOption.Text != "" && !lOptions.Any(o => o[0] == oLookup.XWebOption.Text))
+					lOptions = new[] { new[] { oLookup.XWebOption.Text, oLookup.XWebOption.Text } }.Concat(lOptions).ToList();
+				foreach (string[] cOption in lOptions)
 					w.Write("<option value=\"" + Html.Encode(cOption[0]) + "\"" + (cOption[0] == oLookup.XWebOption.Text ? " selected" : "") + ">" + Html.Encode(cOption[1]) + "</option>");
 				w.Write("</select>" + Html.Input("text", WebLookup.NAME, oLookup.Text, "") + Html.Button("Lookup", "ZZEventArgs=RETRIEVE,LOOKUP&ZZEventStatus=VIEW") + "</div>");
 			}
