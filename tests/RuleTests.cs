@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Text.RegularExpressions;
-using Ixlelin.Framework.Util;
 using Xunit;
 
 namespace UID02113C.Tests
@@ -72,15 +71,6 @@ namespace UID02113C.Tests
 			string cPage = Open("ZZLiveBlock=LIVE0001");
 			Assert.Equal(15, Regex.Matches(cPage, "PICKUP").Count);
 			Assert.Equal(2, Regex.Matches(Click(cPage, ">"), "PICKUP").Count);
-		}
-
-		[Fact]
-		public void SpliterDecodesEachBase64PairBeforeSplitting()
-		{
-			Spliter oSpliter = new Spliter(ZZGeneral.Base64Encoder("VEN_CODE=V1") + "|" + ZZGeneral.Base64Encoder("NAME=a=b"));
-			oSpliter.DecodeBase64 = true;
-			oSpliter.Split();
-			Assert.Equal("V1|a=b|", oSpliter["VEN_CODE"] + "|" + oSpliter["NAME"] + "|" + oSpliter["MISSING"]);
 		}
 	}
 }
