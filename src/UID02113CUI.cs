@@ -115,8 +115,9 @@ namespace Ixlelin.UserPanel
           oUID02113CE.VEN_CODE = _UID02113CV.ZZPanels["UID02113A", "XVEN_CODE"];
         }
 				#endregion
-		    //給QUERY條件
-        oUID02113CE.VEN_CODE = _UID02113CV.ZZPanels["UID02113A", "XVEN_CODE"];  //某些QUERY條件一定要給
+		    //給QUERY條件; PICKUP keeps the picked code
+        if (cDefined_Code != "PICKUP")
+          oUID02113CE.VEN_CODE = _UID02113CV.ZZPanels["UID02113A", "XVEN_CODE"];  //某些QUERY條件一定要給
         ZZTrace.Debug(ZFILE_NAME, "...123456...DATA_STATUS_CODE1 ");
 	    	UID02113CE oOutUID02113CE = _UID02113CM.Retrieves(_XEventArgs, oUID02113CE);
         ZZTrace.Debug(ZFILE_NAME, "...123456...DATA_STATUS_CODE2 "+oOutUID02113CE.DATA_STATUS_CODE);
@@ -279,7 +280,7 @@ namespace Ixlelin.UserPanel
       catch (LogisticException le)
       {
         // A LogisticException is added to the view's Exceptions so the user sees it; any other
-        // exception is only logged.
+        // exception is logged and added as a LogisticException below.
         _UID02113CV.Exceptions.Add(le);
         ZZTrace.Error(ZFILE_NAME, le);
         try
@@ -295,10 +296,11 @@ namespace Ixlelin.UserPanel
       }
       catch(Exception ex)
       {
+         _UID02113CV.Exceptions.Add(new LogisticException(ZFILE_NAME, ex.Message, ""));
          ZZTrace.Error(ZFILE_NAME, ex);
          try
          {Trans.RollBack();}
-         catch (Exception){}
+         catch (Exception rex){ZZTrace.Error(ZFILE_NAME, rex);}
       }
       finally
       {

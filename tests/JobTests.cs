@@ -53,6 +53,8 @@ namespace UID02113C.Tests
 			string cPage = Click(Open(), "V001");
 			Assert.Equal("X123", Value(cPage, "Txt_VENRTBM_ACC_CODE05"));
 			Assert.Contains("<tr class=\"pointer\"><td>&gt;<button", cPage);
+			cPage = Click(Open("ZZLiveBlock=LIVE0001"), "V002");
+			Assert.Equal("Y777", Value(cPage, "Txt_VENRTBM_ACC_CODE05"));
 		}
 
 		[Fact]
