@@ -39,8 +39,8 @@ namespace Ixlelin.UserPanel
             {
                 if (_UID02113CV.ZZWebOption != "ZZLOOKUP_ANY_COLUMN")
                 {
-                    _XEventArgs.Data["LOOKUP_DATA"] = (string)_UID02113CV.ZZLookup;
-                    _XEventArgs.Data["LOOKUP_COLUMN_NAME"] = (string)_UID02113CV.ZZWebOption;
+                    _XEventArgs.Data["LOOKUP_DATA"] = _UID02113CV.ZZLookup;
+                    _XEventArgs.Data["LOOKUP_COLUMN_NAME"] = _UID02113CV.ZZWebOption;
 
                     _UID02113CV.ZZPanels["UID02113C", "lookup"] = _UID02113CV.ZZLookup;
                     _UID02113CV.ZZPanels["UID02113C", "column"] = _UID02113CV.ZZWebOption;
@@ -67,7 +67,7 @@ namespace Ixlelin.UserPanel
                     cColumns += ";VENRTBM.ACC_CODE11";
                     cColumns += ";VENRTBM.ACC_CODE12";
 
-                    _XEventArgs.Data["LOOKUP_DATA"] = (string)_UID02113CV.ZZLookup;
+                    _XEventArgs.Data["LOOKUP_DATA"] = _UID02113CV.ZZLookup;
                     _XEventArgs.Data["LOOKUP_COLUMN_NAME"] = cColumns;
 
                     _UID02113CV.ZZPanels["UID02113C", "lookup"] = _UID02113CV.ZZLookup;
@@ -78,7 +78,7 @@ namespace Ixlelin.UserPanel
             }
             else
             {
-                _XEventArgs.Data["LOOKUP_DATA"] = (string)_UID02113CV.ZZLookup;
+                _XEventArgs.Data["LOOKUP_DATA"] = _UID02113CV.ZZLookup;
                 _XEventArgs.Data["LOOKUP_COLUMN_NAME"] = "VEN_CODE";
 
                 _UID02113CV.ZZPanels["UID02113C", "lookup"] = _UID02113CV.ZZLookup;
@@ -132,7 +132,7 @@ namespace Ixlelin.UserPanel
             // Entity, status and stage change only when the retrieve result is "Verified". Any
             // other status, including the entity default "Unproven", keeps the old record on
             // screen, but its exceptions are still shown below.
-            if ((string)oOutUID02113CE.DATA_STATUS_CODE == "Verified")  //模糊查詢時查過資料，且結果正確時，才save進去
+            if (oOutUID02113CE.DATA_STATUS_CODE == "Verified")  //模糊查詢時查過資料，且結果正確時，才save進去
             {
                 _UID02113CV.Entity = oOutUID02113CE;
                 _UID02113CV.ZZVIEW_STATUS_CODE = _UID02113CV.ZZEventStatus;
@@ -143,7 +143,7 @@ namespace Ixlelin.UserPanel
         }
         else
         {
-            if ((string)oOutUID02113CE.DATA_STATUS_CODE == "Verified")
+            if (oOutUID02113CE.DATA_STATUS_CODE == "Verified")
             {
                 _UID02113CV.Entity = oOutUID02113CE;
                 _UID02113CV.ZZVIEW_STATUS_CODE = _UID02113CV.ZZEventStatus;
