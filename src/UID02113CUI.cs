@@ -319,7 +319,6 @@ namespace Ixlelin.UserPanel
 		{
 			_UID02113CV.OnInit(objHttpContext);
       DbName = _UID02113CV.DbName;
-			DbName = _UID02113CV.DbName;
       ZZEventArgs = _UID02113CV.ZZEventArgs;
       ZZVIEW_STATUS_CODE = _UID02113CV.ZZVIEW_STATUS_CODE;
     	_UID02113CM.ZZLOGON_ID = _UID02113CV.ZZLOGON_ID;
